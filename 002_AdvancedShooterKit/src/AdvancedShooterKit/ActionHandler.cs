@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace AdvancedShooterKit
+{
+	/// <summary>
+	/// Callback with no arguments and no return value.
+	/// </summary>
+	public delegate void ActionHandler();
+}

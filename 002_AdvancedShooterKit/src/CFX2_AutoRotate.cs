@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class CFX2_AutoRotate : MonoBehaviour {
+
+	/// <summary>
+	/// Degrees per second about each local axis, scaled by frame time.
+	/// </summary>
+	public Vector3 speed = new Vector3(0,40,0);
+	
+	void Update ()
+	{
+		transform.Rotate (speed * Time.deltaTime);
+	}
+}

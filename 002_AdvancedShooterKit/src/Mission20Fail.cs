@@ -1,0 +1,50 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.Advertisements;
+using StartApp;
+using Heyzap;
+
+public class Mission20Fail : MonoBehaviour {
+
+	public GameObject MissionFail, Mission;
+	bool Ads;
+	// Use this for initialization
+	void Start () {
+		
+		Ads = false;}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		
+	}
+	void OnTriggerEnter(Collider other)
+	{
+		if (other.gameObject.tag == "Enemy")
+		{
+			
+			StartCoroutine ("WaitforDelay");
+		}	
+	}
+	IEnumerator WaitforDelay(){
+		yield return new WaitForSeconds (4f);
+		MissionFail.SetActive (true);
+		Mission.SetActive (false);
+
+		if (!Ads) {
+			if (Advertisement.IsReady ()) {
+				Advertisement.Show ();
+			} else if (admob.Admob.Instance ().isInterstitialReady ()) {
+				admob.Admob.Instance ().showInterstitial ();
+				admob.Admob.Instance ().loadInterstitial ();
+			} else if (HZInterstitialAd.IsAvailable ()) {
+				HZInterstitialAd.fetch ();
+				HZInterstitialAd.show ();
+			} else {
+				StartAppWrapper.loadAd();
+				StartAppWrapper.showAd();} 
+			admob.Admob.Instance ().showNativeBannerRelative (new admob.AdSize (280, 250), admob.AdPosition.BOTTOM_LEFT, 0, "YOUR_ADMOB_NATIVE_AD_UNIT_ID", "Native3");
+			Ads = true;
+		}
+	}}

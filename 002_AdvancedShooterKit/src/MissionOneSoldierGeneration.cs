@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class MissionOneSoldierGeneration : MonoBehaviour {
+
+	void Start () {
+
+	}
+
+	void Update () {
+
+	}
+}

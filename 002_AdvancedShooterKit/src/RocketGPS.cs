@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// Both callbacks are empty, so this component does nothing at runtime.
+/// </summary>
+public class RocketGPS : MonoBehaviour {
+
+    // Use this for initialization
+    void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+       
+	}
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+using System.Collections;
+
+public class RocketInstaniate3 : MonoBehaviour {
+
+    public GameObject Rocket;
+    public Transform RocketBarrel;
+	// Use this for initialization
+	void Start ()
+    {
+        StartCoroutine("Func");
+    }
+	
+	// Update is called once per frame
+	public void Update ()
+    {
+	   
+	}
+
+    /// <summary>
+    /// Fires one rocket every 5.9 s. Each run restarts itself by name, so firing continues while
+    /// the object stays active.
+    /// </summary>
+    IEnumerator Func()
+    {
+
+     
+        
+            yield return new WaitForSeconds(5.9f);
+            Instantiate(Rocket, RocketBarrel.transform.position, RocketBarrel.transform.rotation);
+            StartCoroutine("Func");
+        
+    }
+}
