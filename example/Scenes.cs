@@ -17,7 +17,7 @@ public static class Scenes
 		{ "Off[]", "trainingButtons" }, { "AssaultRifle", "AssaultRifle 1" }, { "ShotGun", "ShotGun 1" }, { "Crossbow", "Crossbow 1" } };
 	// Objects shown when the screen opens; the rest start hidden.
 	static readonly HashSet<string> Shown = new HashSet<string>( StringComparer.OrdinalIgnoreCase ) {
-		"Menu", "Locked", "BackGroundMusic", "Gun", "Cross", "fillArea", "RocketLauchPosition", "CrossInstaniate" };
+		"Menu", "Locked", "BackGroundMusic", "DeadSound", "Gun", "Cross", "fillArea", "RocketLauchPosition", "CrossInstaniate" };
 	// Components that the scripts look up on a GameObject field.
 	static readonly Dictionary<string, Type[]> Parts = new Dictionary<string, Type[]>( StringComparer.OrdinalIgnoreCase ) {
 		{ "BackGroundMusic", new[] { typeof( AudioSource ) } }, { "DeadSound", new[] { typeof( AudioSource ) } },
@@ -70,7 +70,7 @@ public static class Scenes
 			typeof( CrossbowInstaniate ), typeof( ZoomView ), typeof( Camera ), typeof( NewCamera ) );
 		gun.transform.SetParent( heli.transform );
 		gun.GetComponent<PlayerRocket>().Rocket = Prefab( "rpg 7 bull 1", typeof( PlayerFireRocket ) );
-		gun.GetComponent<CrossbowInstaniate>().Crossbow = Prefab( "Bolt", typeof( CrossbowForward ) );
+		gun.GetComponent<CrossbowInstaniate>().Crossbow = Make( "Bolt", false, typeof( CrossbowForward ) );
 		gun.GetComponent<NewCamera>().Cam = gun.GetComponent<Camera>();
 		Fill( heli );
 		// The thirty soldiers that Fire names, in a row straight ahead of the gun, nearest first.
