@@ -74,19 +74,19 @@ namespace UnityEngine
 			for( int n = (int) Math.Round( seconds / FrameTime ); n > 0; n-- ) Frame();
 		}
 
-		/// <summary>One frame: triggers, Start, Update, coroutines and Invoke, LateUpdate, then the end of the frame.</summary>
+		/// <summary>One frame: Start, triggers, Update, coroutines and Invoke, LateUpdate, then the end of the frame.</summary>
 		public static void Frame()
 		{
 			frameCount++;
 			Time.deltaTime = FrameTime * Time.timeScale;
 			now += Time.deltaTime;
-			Triggers();
-			Behaviour[] live = Objects.Where( g => g.activeInHierarchy ).SelectMany( g => g.components.OfType<Behaviour>() ).ToArray();
-			foreach( Behaviour b in live )
+			foreach( Behaviour b in Live() )
 				if( !b.started && b.isActiveAndEnabled ) {
 					b.started = true;
 					Call( b, "Start" );
 				}
+			Triggers();
+			Behaviour[] live = Live();
 			foreach( Behaviour b in live )
 				if( b.started && b.isActiveAndEnabled ) Call( b, "Update" );
 			foreach( MonoBehaviour b in live.OfType<MonoBehaviour>() )
@@ -102,6 +102,8 @@ namespace UnityEngine
 				if( b.started && b.isActiveAndEnabled ) Call( b, "LateUpdate" );
 			EndFrame();
 		}
+
+		static Behaviour[] Live() { return Objects.Where( g => g.activeInHierarchy ).SelectMany( g => g.components.OfType<Behaviour>() ).ToArray(); }
 
 		/// <summary>Carries out the destroys that are due and a pending scene load.</summary>
 		public static void EndFrame()

@@ -12,7 +12,7 @@ namespace UnityEngine
 	public class Object
 	{
 		static int lastId;
-		internal readonly int id = ++lastId;
+		internal int id = ++lastId;
 		internal bool destroyed;
 		string objectName;
 
@@ -52,7 +52,12 @@ namespace UnityEngine
 
 		public static void Destroy( Object obj, float t ) { Engine.Destroy( obj, t ); }
 
-		internal Object Copy() { return (Object) MemberwiseClone(); }
+		internal Object Copy()
+		{
+			Object copy = (Object) MemberwiseClone();
+			copy.id = ++lastId;
+			return copy;
+		}
 	}
 
 	public sealed class GameObject : Object
