@@ -80,6 +80,10 @@ public class EnemyTests
 	[Theory]
 	[InlineData( typeof( RocketInstaniate ), "3.4", "3.5" )]
 	[InlineData( typeof( M15EnemyGrad ), "4.4", "8.5" )]
+	[InlineData( typeof( RocketInstaniate2 ), "6.5", "6.6" )]
+	[InlineData( typeof( RocketInstaniate3 ), "5.8", "5.9" )]
+	[InlineData( typeof( SoliderFiring ), "1.9", "2" )]
+	[InlineData( typeof( MissileShip ), "9.9", "10" )]
 	public void LauncherFiresOnItsTimer( Type t, string first, string period )
 	{
 		var f = t.GetFields();
@@ -102,15 +106,31 @@ public class EnemyTests
 		Assert.False( Shown( "L" ) );
 	}
 
-	[Fact]
-	public void ShotMovesForwardAndIsRemoved()
+	[Theory]
+	[InlineData( typeof( FiringForward ), 0, 0, 250, 2.3f )]
+	[InlineData( typeof( Forward ), 85, 0, 0, 2.1f )]
+	[InlineData( typeof( SinleBullet ), 0, 0, 100, 3 )]
+	[InlineData( typeof( M11MissileDirection ), 0, 0, 70, 5 )]
+	[InlineData( typeof( m15Direction ), 0, 0, 75, 5 )]
+	[InlineData( typeof( missileFiring ), 0, 200, 0, 6 )]
+	[InlineData( typeof( PlayerFireRocket ), 85, 0, 0, 4.1f )]
+	[InlineData( typeof( PlayerFireRocket510 ), 685, 0, 0, 4.1f )]
+	[InlineData( typeof( CrossbowForward ), 0, 0, 280, 2.5f )]
+	public void ShotMovesAtItsSpeedAndIsRemovedAfterItsLife( Type shot, float x, float y, float z, float life )
 	{
-		Session s = S( "new F FiringForward;set F rotation 0 90 0;+F;wait 1" );
-		Near( 250, 0, 0, P( "F" ) );
-		s.Do( "wait 1.2" );
+		Session s = S( $"new F {shot.Name} Rigidbody;+F;wait 1" );
+		Near( x, y, z, P( "F" ) );
+		s.Do( "wait " + ( life - 1.1f ) );
 		Assert.False( Gone( "F" ) );
 		s.Do( "wait 0.2" );
 		Assert.True( Gone( "F" ) );
+	}
+
+	[Fact]
+	public void RifleBulletsSpawnOneBulletEveryFrame()
+	{
+		S( "new Shot;new L RifleBullets;=L RifleBullets rifleBullets=Shot M16Barrel=L;+L;wait 1" );
+		Assert.Equal( 30, N( "Shot(Clone)" ) );
 	}
 
 	[Fact]
