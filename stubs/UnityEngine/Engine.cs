@@ -80,13 +80,13 @@ namespace UnityEngine
 			frameCount++;
 			Time.deltaTime = FrameTime * Time.timeScale;
 			now += Time.deltaTime;
-			foreach( Behaviour b in Live() )
+			foreach( Behaviour b in Active<Behaviour>() )
 				if( !b.started && b.isActiveAndEnabled ) {
 					b.started = true;
 					Call( b, "Start" );
 				}
 			Triggers();
-			Behaviour[] live = Live();
+			Behaviour[] live = Active<Behaviour>();
 			foreach( Behaviour b in live )
 				if( b.started && b.isActiveAndEnabled ) Call( b, "Update" );
 			foreach( MonoBehaviour b in live.OfType<MonoBehaviour>() )
@@ -103,7 +103,8 @@ namespace UnityEngine
 			EndFrame();
 		}
 
-		static Behaviour[] Live() { return Objects.Where( g => g.activeInHierarchy ).SelectMany( g => g.components.OfType<Behaviour>() ).ToArray(); }
+		/// <summary>The components of that type on the objects active in the hierarchy.</summary>
+		internal static T[] Active<T>() { return Objects.Where( g => g.activeInHierarchy ).SelectMany( g => g.components.OfType<T>() ).ToArray(); }
 
 		/// <summary>Carries out the destroys that are due and a pending scene load.</summary>
 		public static void EndFrame()
@@ -205,7 +206,7 @@ namespace UnityEngine
 		/// <summary>Two colliders that begin to overlap, one a trigger, both get OnTriggerEnter.</summary>
 		static void Triggers()
 		{
-			Collider[] all = Objects.Where( g => g.activeInHierarchy ).SelectMany( g => g.components.OfType<Collider>() ).Where( c => c.enabled ).ToArray();
+			Collider[] all = Active<Collider>().Where( c => c.enabled ).ToArray();
 			HashSet<(Collider, Collider)> overlapping = new HashSet<(Collider, Collider)>();
 			for( int i = 0; i < all.Length; i++ )
 				for( int j = i + 1; j < all.Length; j++ ) {

@@ -69,7 +69,7 @@ namespace UnityEngine
 			hitInfo = new RaycastHit();
 			Vector3 dir = direction.normalized;
 			if( dir.magnitude == 0 ) return false;
-			foreach( Collider c in Engine.Objects.Where( g => g.activeInHierarchy ).SelectMany( g => g.components.OfType<Collider>() ) ) {
+			foreach( Collider c in Engine.Active<Collider>() ) {
 				float t = c.enabled ? c.Cast( origin, dir ) : -1;
 				if( t >= 0 && t <= maxDistance && ( hitInfo.collider == null || t < hitInfo.distance ) )
 					hitInfo = new RaycastHit { collider = c, distance = t, point = origin + dir * t };
