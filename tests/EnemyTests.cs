@@ -273,6 +273,11 @@ public class EnemyTests
 		Assert.True( Shown( "K" ) && Shown( "Par" ) && Shown( "Q" ) );
 		s.Do( "wait 0.3" );
 		Assert.True( Gone( "K" ) && Gone( "Par" ) && !Gone( "Q" ) && !Shown( "Q" ) );
+		// Shown again, it plays again for its whole duration.
+		s.Do( "set Q active true", "wait 0.6" );
+		Assert.True( Shown( "Q" ) );
+		s.Do( "wait 0.5" );
+		Assert.False( Shown( "Q" ) );
 		Engine.Call( C<CFX_InspectorHelp>( "I" ), "Unlock" );
 		Assert.False( C<CFX_InspectorHelp>( "I" ).Locked );
 	}

@@ -120,7 +120,8 @@ namespace UnityEngine
 		public bool enableEmission = true;
 		double playedAt;
 
-		void Awake() { Play(); }
+		// Plays on awake: each time its object is activated.
+		void OnEnable() { Play(); }
 
 		public void Play( bool withChildren = true ) { playedAt = Engine.now; }
 
