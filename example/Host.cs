@@ -67,16 +67,6 @@ public class Host
 				Engine.EndFrame();
 				Engine.Frame();
 				return null;
-			case "click/3":
-				Component target = Part( w[ 1 ], w[ 2 ], out string method );
-				if( target.GetType().GetMethod( method, BindingFlags.Public | BindingFlags.Instance, Type.EmptyTypes ) == null )
-					throw new Mistake( "no public method " + w[ 2 ] );
-				int loads = Engine.Loads;
-				Engine.Call( target, method );
-				Engine.Frame();
-				// A press that loads a scene shows it after its first frame, as the menu's load does.
-				if( Engine.Loads != loads ) Engine.Frame();
-				return null;
 			case "key/3":
 				KeyCode key = Enum.TryParse( w[ 1 ], out KeyCode k ) ? k : throw new Mistake( "no key " + w[ 1 ] );
 				Input.Held.Add( key );
@@ -115,10 +105,26 @@ public class Host
 				Component from = Part( w[ 1 ], w[ 2 ], out string field );
 				return Show( Member( from.GetType(), field, BindingFlags.Instance, out Type _ ).GetValue( from ) );
 		}
+		if( w[ 0 ] == "click" && w.Length >= 3 ) {
+			Component target = Part( w[ 1 ], w[ 2 ], out string method );
+			MethodInfo[] named = target.GetType().GetMethods( BindingFlags.Public | BindingFlags.Instance ).Where( m => m.Name == method ).ToArray();
+			if( named.Length == 0 ) throw new Mistake( "no public method " + w[ 2 ] );
+			// A value a parameter; or all the values for one parameter that takes several (a list, text, a struct).
+			string[] values = w.Skip( 3 ).ToArray();
+			ParameterInfo[] takes = named.Select( m => m.GetParameters() ).FirstOrDefault( p => p.Length == values.Length || values.Length > 1 && p.Length == 1 && Several( p[ 0 ].ParameterType ) )
+				?? throw new Mistake( w[ 2 ] + " takes no " + values.Length + " values" );
+			object[] arguments = takes.Length == values.Length ? takes.Select( ( p, i ) => Value( new[] { values[ i ] }, p.ParameterType ) ).ToArray() : new[] { Value( values, takes[ 0 ].ParameterType ) };
+			int loads = Engine.Loads;
+			Engine.Frame( () => Engine.Call( target, method, arguments ) );
+			// A press that loads a scene shows it after its first frame, as the menu's load does.
+			if( Engine.Loads != loads ) Engine.Frame();
+			return null;
+		}
 		if( w[ 0 ] == "new" && w.Length >= 2 ) {
+			Type[] parts = w.Skip( 2 ).Select( name => ClassNamed( name, typeof( Component ) ) ).ToArray();
 			GameObject made = new GameObject( w[ 1 ] );
 			made.SetActive( false );
-			foreach( string name in w.Skip( 2 ) ) made.AddComponent( ClassNamed( name, typeof( Component ) ) );
+			foreach( Type part in parts ) made.AddComponent( part );
 			return null;
 		}
 		if( w[ 0 ] == "set" && w.Length >= 4 ) return Set( Object( w[ 1 ] ), w[ 2 ], w.Skip( 3 ).ToArray() );
@@ -169,7 +175,9 @@ public class Host
 
 	static GameObject Object( string name )
 	{
-		return Engine.Objects.OrderBy( g => !g.activeInHierarchy ).FirstOrDefault( g => g.name == name ) ?? throw new Mistake( "no object " + name );
+		// Case is ignored, as the scenes give names that differ only in case one object; an exact match comes first.
+		return Engine.Objects.OrderBy( g => g.name != name ).ThenBy( g => !g.activeInHierarchy )
+			.FirstOrDefault( g => string.Equals( g.name, name, StringComparison.OrdinalIgnoreCase ) ) ?? throw new Mistake( "no object " + name );
 	}
 
 	static Component Part( string objectName, string componentDotMember, out string member )
@@ -190,6 +198,12 @@ public class Host
 		}
 		if( type == typeof( Vector3 ) && values.Length == 3 ) return new Vector3( Number( values[ 0 ] ), Number( values[ 1 ] ), Number( values[ 2 ] ) );
 		if( type == typeof( string ) ) return string.Join( " ", values );
+		if( type.IsValueType && !type.IsPrimitive && !type.IsEnum ) {
+			// A struct is made by its constructor from the values given, the rest left at their defaults.
+			ConstructorInfo make = type.GetConstructors().FirstOrDefault( c => c.GetParameters().Length >= values.Length ) ?? throw new Mistake( "no " + type.Name + " of " + values.Length + " values" );
+			return make.Invoke( make.GetParameters().Select( ( p, i ) => i < values.Length ? Value( new[] { values[ i ] }, p.ParameterType ) : p.HasDefaultValue ? p.DefaultValue
+				: p.ParameterType.IsValueType ? Activator.CreateInstance( p.ParameterType ) : null ).ToArray() );
+		}
 		if( values.Length != 1 ) throw new Mistake( "one value expected for " + type.Name );
 		string v = values[ 0 ];
 		if( type == typeof( GameObject ) ) return Object( v );
@@ -198,6 +212,11 @@ public class Host
 		if( type.IsEnum ) return Enum.TryParse( type, v, out object e ) ? e : throw new Mistake( "no " + type.Name + " " + v );
 		if( type == typeof( int ) || type == typeof( float ) ) return Convert.ChangeType( Number( v ), type );
 		throw new Mistake( "can't set a " + type.Name );
+	}
+
+	static bool Several( Type type )
+	{
+		return type.IsArray || type == typeof( string ) || type.IsValueType && !type.IsPrimitive && !type.IsEnum;
 	}
 
 	static float Number( string text )

@@ -74,8 +74,8 @@ namespace UnityEngine
 			for( int n = (int) Math.Round( seconds / FrameTime ); n > 0; n-- ) Frame();
 		}
 
-		/// <summary>One frame: Start, triggers, Update, coroutines and Invoke, LateUpdate, then the end of the frame.</summary>
-		public static void Frame()
+		/// <summary>One frame: Start, triggers, the input (as the event system's Update does it), Update, coroutines and Invoke, LateUpdate, then the end of the frame.</summary>
+		public static void Frame( Action input = null )
 		{
 			frameCount++;
 			Time.deltaTime = FrameTime * Time.timeScale;
@@ -86,6 +86,7 @@ namespace UnityEngine
 					Call( b, "Start" );
 				}
 			Triggers();
+			input?.Invoke();
 			Behaviour[] live = Active<Behaviour>();
 			foreach( Behaviour b in live )
 				if( b.started && b.isActiveAndEnabled ) Call( b, "Update" );
