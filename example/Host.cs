@@ -198,8 +198,8 @@ public class Host
 		}
 		if( type == typeof( Vector3 ) && values.Length == 3 ) return new Vector3( Number( values[ 0 ] ), Number( values[ 1 ] ), Number( values[ 2 ] ) );
 		if( type == typeof( string ) ) return string.Join( " ", values );
-		if( type.IsValueType && !type.IsPrimitive && !type.IsEnum ) {
-			// A struct is made by its constructor from the values given, the rest left at their defaults.
+		if( Several( type ) ) {
+			// Lists and text are done above, so this is a struct: made by its constructor from the values given, the rest left at their defaults.
 			ConstructorInfo make = type.GetConstructors().FirstOrDefault( c => c.GetParameters().Length >= values.Length ) ?? throw new Mistake( "no " + type.Name + " of " + values.Length + " values" );
 			return make.Invoke( make.GetParameters().Select( ( p, i ) => i < values.Length ? Value( new[] { values[ i ] }, p.ParameterType ) : p.HasDefaultValue ? p.DefaultValue
 				: p.ParameterType.IsValueType ? Activator.CreateInstance( p.ParameterType ) : null ).ToArray() );
