@@ -197,6 +197,8 @@ public class EnemyTests
 			Go( s, $"set {R1} position 5 0 0;wait 0.1;set {R1} position 0 0 0;wait 0.1" );
 		}
 		Assert.True( Shown( "Fl" ) && !Shown( "Gun" ) && Gone( "rpg 7 bull 1(Clone)" ) && SoldiersPerMission.TruckGuns == 1 );
+		Go( s, $"new Other BoxCollider;new {R1} BoxCollider;+Other;set {R1} active true;wait 0.1" );
+		Assert.True( Shown( "Other" ) && Shown( "rpg 7 bull 1(Clone)" ) && SoldiersPerMission.TruckGuns == 1 );
 	}
 
 	[Fact]

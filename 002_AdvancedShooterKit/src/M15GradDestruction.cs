@@ -29,7 +29,7 @@ public class M15GradDestruction : MonoBehaviour {
 			Hit++;
 		}
 
-		if(Hit >= 3)
+		if(Hit == 3 && other.gameObject.name == "rpg 7 bull 1(Clone)")
 		{
 			fireParticle.SetActive(true);
 			Destroy(other.gameObject);
