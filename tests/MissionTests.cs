@@ -136,19 +136,21 @@ public class MissionTests
 		Assert.InRange( Session.Find( "rpg 7 bull 1(Clone)" ).transform.position.x, 80, 95 );
 		s.Do( "wait 2", "key LeftShift 0.04" );
 		Assert.Equal( 2, Count( "rpg 7 bull 1(Clone)" ) );
-		Assert.Equal( 4, Gameplay.RocketsAllowed );
+		Assert.True( PlayerRocket.RocketCount == 3 && Gameplay.RocketsAllowed == 5 );
 		s.Do( "wait 1.1" );
 		Assert.Equal( 1, Count( "rpg 7 bull 1(Clone)" ) );
 	}
 
 	[Fact]
-	public void TheRocketButtonStopsAtTheAllowance()
+	public void TheRocketButtonAndKeyStopAtTheAllowance()
 	{
 		Session s = Session.Mission( 1 );
 		for( int shot = 0; shot < 6; shot++ ) s.Do( "click PlayerGun PlayerRocket.RocketFiring", "wait 3" );
 		Assert.Equal( 0, PlayerRocket.RocketCount );
 		Assert.False( Session.Mission( 2 ).Do( "click PlayerGun PlayerRocket.RocketFiring" ).Length > 0 && Count( "rpg 7 bull 1(Clone)" ) > 0 );
 		Assert.Equal( 0, Count( "rpg 7 bull 1(Clone)" ) );
+		Session.Mission( 1 ).Do( "key LeftShift 20" );
+		Assert.Equal( 0, PlayerRocket.RocketCount );
 	}
 
 	[Fact]
@@ -160,7 +162,7 @@ public class MissionTests
 		s.Do( "click PlayerGun WeaponManager.WeaponChanging" );
 		Assert.True( Session.Shown( "AssaultRifle 1" ) && Session.Shown( "RiflePanel" ) && !Session.Shown( "RocketLauncher" ) && !Session.Shown( "Rocketpanel" ) );
 		s.Do( "wait 0.6", "key Alpha1 0.4" );
-		Assert.True( Session.Shown( "RocketLauncher" ) );
+		Assert.True( Session.Shown( "RocketLauncher" ) && Session.Shown( "Rocketpanel" ) && !Session.Shown( "RiflePanel" ) );
 		s.Do( "wait 0.6", "key Alpha1 0.6" );
 		Assert.True( Session.Shown( "RocketLauncher" ) );
 		foreach( (int weapon, string model, string panel) in new[] { ( 2, "ShotGun 1", "ShotPanel" ), ( 3, "Crossbow 1", "CrossbowPanel" ) } ) {

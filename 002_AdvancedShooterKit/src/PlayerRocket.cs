@@ -27,12 +27,12 @@ public class PlayerRocket : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Lowers Gameplay.RocketsAllowed itself, while RocketFiring lowers RocketCount instead.
-		if(Input.GetKey(KeyCode.LeftShift) && Fire == true && RocketsFired <= Gameplay.RocketsAllowed)
+		// The key fires like RocketFiring, within the allowance.
+		if(Input.GetKey(KeyCode.LeftShift) && Fire == true && RocketsFired < Gameplay.RocketsAllowed)
 		{
 			RocketAnim.GetComponent<Animation>().Play();
 			RocketsFired ++;
-			Gameplay.RocketsAllowed--;
+			RocketCount--;
 			Instantiate(Rocket , RocketLauchPosition.position , RocketLauchPosition.rotation );
 			Fire = false;
 			StartCoroutine("WaitForDelay");

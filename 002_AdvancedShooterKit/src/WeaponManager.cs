@@ -38,6 +38,7 @@ public class WeaponManager : MonoBehaviour {
 			
 				change = false;
 				RocketPanel.SetActive (true);
+				RiflePanel.SetActive (false);
 				StartCoroutine ("WaitForDelay");
 			}else if (RocketLauncher.activeInHierarchy)
 			{
@@ -47,6 +48,7 @@ public class WeaponManager : MonoBehaviour {
 				// Leaving the rocket launcher always sets PlayerRocket.Fire back to true.
 				PlayerRocket.Fire = true;
 				RiflePanel.SetActive (true);
+				RocketPanel.SetActive (false);
 				StartCoroutine ("WaitForDelay");
 			}
 		}
