@@ -54,7 +54,7 @@ public class EnemyAITowers : MonoBehaviour {
 		yield return new WaitForSeconds (2f);
 		Soldier = GetComponent<Animator> ();
 		Soldier.SetBool ("FiringStand", true);
-		Soldier.SetBool ("StandingUp", false);
+		Soldier.SetBool ("StandToSquat", false);
 		Soldier.SetBool ("FiringSquat", false);
 		Soldier.SetBool ("SquatToStand", false);
 		// Starting the first step again closes the loop, which ends only when this object is

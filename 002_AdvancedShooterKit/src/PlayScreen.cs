@@ -234,7 +234,7 @@ public class PlayScreen : MonoBehaviour
     }
     public void ModeSelectionBack()
     {
-        admob.Admob.Instance().removeNativeBanner("Native3");
+        admob.Admob.Instance().removeNativeBanner("Native4");
         ModeSelection.SetActive(false);
         WeaponSelection.SetActive(true);
     }
