@@ -61,6 +61,15 @@ public class EnemyTests
 	}
 
 	[Fact]
+	public void TruckGunAndJetLeftAtNoHealthStartWholeInTheNextMission()
+	{
+		HostileTruckGun.GunHealth = FighterJetHealth.FighterHealth = 0;
+		SoldiersPerMission.TruckGuns = SoldiersPerMission.FighterJet = 0;
+		S( "new Heli;new Smoke;new G HostileTruckGun;=G HostileTruckGun player=Heli Smoke=Smoke;new Jet CharterScript;new Px;new Win;new J FighterJetHealth;=J FighterJetHealth Fighter=Jet particle=Px MissionSuccess=Win;+Heli G J;wait 0.1" );
+		Assert.True( !Shown( "Smoke" ) && !Shown( "Px" ) && SoldiersPerMission.TruckGuns + SoldiersPerMission.FighterJet == 0 );
+	}
+
+	[Fact]
 	public void EnemiesLoopTheirAnimationsAndFaceThePlayer()
 	{
 		Session s = S( "new A Animator animationsAI;new T Animator EnemyAITowers;new W Animator CharterScript walkingSquatEnemyAI;=W CharterScript speed=1;new Pl;set Pl position 5 0 0;new E EnemySoldiers;=E EnemySoldiers Player=Pl;+A T W E;wait 12.2" );

@@ -13,7 +13,7 @@ public class FighterJetHealth : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        
+        FighterHealth = 125f;
     }
 
     // Update is called once per frame

@@ -8,7 +8,7 @@ public class HostileTruckGun : MonoBehaviour {
 	public static float GunHealth=75f;
 	// Use this for initialization
 	void Start () {
-		
+		GunHealth=75f;
 	}
 	
 	// Update is called once per frame
