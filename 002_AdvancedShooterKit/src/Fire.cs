@@ -60,7 +60,7 @@ public class Fire : MonoBehaviour
             {
                 return;
             }
-            if(((GameObject)Hit.collider.gameObject).name == "Rifle1")
+            if(Hit.collider.gameObject.name == "Rifle1")
             {
                 print("Soldier under Fire");               
                 Destroy(Hit.collider.gameObject);
@@ -68,7 +68,7 @@ public class Fire : MonoBehaviour
                 Destroy(RifleSoldier1, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rifle2")
+            if (Hit.collider.gameObject.name == "Rifle2")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -76,7 +76,7 @@ public class Fire : MonoBehaviour
                 Destroy(RifleSoldier2, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rifle3")
+            if (Hit.collider.gameObject.name == "Rifle3")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -84,7 +84,7 @@ public class Fire : MonoBehaviour
                 Destroy(RifleSoldier3, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rifle4")
+            if (Hit.collider.gameObject.name == "Rifle4")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -92,7 +92,7 @@ public class Fire : MonoBehaviour
                 Destroy(RifleSoldier4, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rifle5")
+            if (Hit.collider.gameObject.name == "Rifle5")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -100,7 +100,7 @@ public class Fire : MonoBehaviour
                 Destroy(RifleSoldier5, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rifle6")
+            if (Hit.collider.gameObject.name == "Rifle6")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -108,7 +108,7 @@ public class Fire : MonoBehaviour
                 Destroy(RifleSoldier6, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rifle7")
+            if (Hit.collider.gameObject.name == "Rifle7")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -116,7 +116,7 @@ public class Fire : MonoBehaviour
                 Destroy(RifleSoldier7, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rifle8")
+            if (Hit.collider.gameObject.name == "Rifle8")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -124,7 +124,7 @@ public class Fire : MonoBehaviour
                 Destroy(RifleSoldier8, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rifle9")
+            if (Hit.collider.gameObject.name == "Rifle9")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -132,7 +132,7 @@ public class Fire : MonoBehaviour
                 Destroy(RifleSoldier9, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rifle10")
+            if (Hit.collider.gameObject.name == "Rifle10")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -142,7 +142,7 @@ public class Fire : MonoBehaviour
             }
 
 
-            if (((GameObject)Hit.collider.gameObject).name == "Gun1")
+            if (Hit.collider.gameObject.name == "Gun1")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -150,7 +150,7 @@ public class Fire : MonoBehaviour
                 Destroy(GunSoldier1, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Gun2")
+            if (Hit.collider.gameObject.name == "Gun2")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -158,7 +158,7 @@ public class Fire : MonoBehaviour
                 Destroy(GunSoldier2, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Gun3")
+            if (Hit.collider.gameObject.name == "Gun3")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -166,7 +166,7 @@ public class Fire : MonoBehaviour
                 Destroy(GunSoldier3, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Gun4")
+            if (Hit.collider.gameObject.name == "Gun4")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -174,7 +174,7 @@ public class Fire : MonoBehaviour
                 Destroy(GunSoldier4, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Gun5")
+            if (Hit.collider.gameObject.name == "Gun5")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -182,7 +182,7 @@ public class Fire : MonoBehaviour
                 Destroy(GunSoldier5, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Gun6")
+            if (Hit.collider.gameObject.name == "Gun6")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -190,7 +190,7 @@ public class Fire : MonoBehaviour
                 Destroy(GunSoldier6, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Gun7")
+            if (Hit.collider.gameObject.name == "Gun7")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -198,7 +198,7 @@ public class Fire : MonoBehaviour
                 Destroy(GunSoldier7, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Gun8")
+            if (Hit.collider.gameObject.name == "Gun8")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -206,7 +206,7 @@ public class Fire : MonoBehaviour
                 Destroy(GunSoldier8, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Gun9")
+            if (Hit.collider.gameObject.name == "Gun9")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -214,7 +214,7 @@ public class Fire : MonoBehaviour
                 Destroy(GunSoldier9, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Gun10")
+            if (Hit.collider.gameObject.name == "Gun10")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -222,7 +222,7 @@ public class Fire : MonoBehaviour
                 Destroy(GunSoldier10, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rocket1")
+            if (Hit.collider.gameObject.name == "Rocket1")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -230,7 +230,7 @@ public class Fire : MonoBehaviour
                 Destroy(RocketSoldier1, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rocket2")
+            if (Hit.collider.gameObject.name == "Rocket2")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -238,7 +238,7 @@ public class Fire : MonoBehaviour
                 Destroy(RocketSoldier2, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rocket3")
+            if (Hit.collider.gameObject.name == "Rocket3")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -246,7 +246,7 @@ public class Fire : MonoBehaviour
                 Destroy(RocketSoldier3, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rocket4")
+            if (Hit.collider.gameObject.name == "Rocket4")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -254,7 +254,7 @@ public class Fire : MonoBehaviour
                 Destroy(RocketSoldier4, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rocket5")
+            if (Hit.collider.gameObject.name == "Rocket5")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -262,7 +262,7 @@ public class Fire : MonoBehaviour
                 Destroy(RocketSoldier5, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rocket6")
+            if (Hit.collider.gameObject.name == "Rocket6")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -270,7 +270,7 @@ public class Fire : MonoBehaviour
                 Destroy(RocketSoldier6, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rocket7")
+            if (Hit.collider.gameObject.name == "Rocket7")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -278,7 +278,7 @@ public class Fire : MonoBehaviour
                 Destroy(RocketSoldier7, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rocket8")
+            if (Hit.collider.gameObject.name == "Rocket8")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -286,7 +286,7 @@ public class Fire : MonoBehaviour
                 Destroy(RocketSoldier8, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rocket9")
+            if (Hit.collider.gameObject.name == "Rocket9")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -294,7 +294,7 @@ public class Fire : MonoBehaviour
                 Destroy(RocketSoldier9, 3);
                 SoldiersPerMission.EnemySoldier++;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Rocket10")
+            if (Hit.collider.gameObject.name == "Rocket10")
             {
                 print("Soldier under Fire");
                 Destroy(Hit.collider.gameObject);
@@ -307,16 +307,16 @@ public class Fire : MonoBehaviour
             {
                 Destroy(Hit.collider.gameObject);
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Box008")
+            if (Hit.collider.gameObject.name == "Box008")
             {
                 HostileTruckGun.GunHealth -= 1;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Fighter")
+            if (Hit.collider.gameObject.name == "Fighter")
             {
                 print("recieving bullets");
                 FighterJetHealth.FighterHealth -= 1;
             }
-            if (((GameObject)Hit.collider.gameObject).name == "Target")
+            if (Hit.collider.gameObject.name == "Target")
             {
                 Hit.collider.gameObject.GetComponent<Animator>().enabled = true;
                 Destroy(Hit.collider.gameObject, 3);
@@ -337,7 +337,7 @@ public class Fire : MonoBehaviour
         {
             return;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rifle1")
+        if (Hit.collider.gameObject.name == "Rifle1")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -346,7 +346,7 @@ public class Fire : MonoBehaviour
             Destroy(RifleSoldier1, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rifle2")
+        if (Hit.collider.gameObject.name == "Rifle2")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -355,7 +355,7 @@ public class Fire : MonoBehaviour
             Destroy(RifleSoldier2, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rifle3")
+        if (Hit.collider.gameObject.name == "Rifle3")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -364,7 +364,7 @@ public class Fire : MonoBehaviour
             Destroy(RifleSoldier3, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rifle4")
+        if (Hit.collider.gameObject.name == "Rifle4")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -373,7 +373,7 @@ public class Fire : MonoBehaviour
             Destroy(RifleSoldier4, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rifle5")
+        if (Hit.collider.gameObject.name == "Rifle5")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -382,7 +382,7 @@ public class Fire : MonoBehaviour
             Destroy(RifleSoldier5, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rifle6")
+        if (Hit.collider.gameObject.name == "Rifle6")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -391,7 +391,7 @@ public class Fire : MonoBehaviour
             Destroy(RifleSoldier6, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rifle7")
+        if (Hit.collider.gameObject.name == "Rifle7")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -400,7 +400,7 @@ public class Fire : MonoBehaviour
             Destroy(RifleSoldier7, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rifle8")
+        if (Hit.collider.gameObject.name == "Rifle8")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -409,7 +409,7 @@ public class Fire : MonoBehaviour
             Destroy(RifleSoldier8, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rifle9")
+        if (Hit.collider.gameObject.name == "Rifle9")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -418,7 +418,7 @@ public class Fire : MonoBehaviour
             Destroy(RifleSoldier9, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rifle10")
+        if (Hit.collider.gameObject.name == "Rifle10")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -429,7 +429,7 @@ public class Fire : MonoBehaviour
         }
 
 
-        if (((GameObject)Hit.collider.gameObject).name == "Gun1")
+        if (Hit.collider.gameObject.name == "Gun1")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -438,7 +438,7 @@ public class Fire : MonoBehaviour
             Destroy(GunSoldier1, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Gun2")
+        if (Hit.collider.gameObject.name == "Gun2")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -447,7 +447,7 @@ public class Fire : MonoBehaviour
             Destroy(GunSoldier2, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Gun3")
+        if (Hit.collider.gameObject.name == "Gun3")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -456,7 +456,7 @@ public class Fire : MonoBehaviour
             Destroy(GunSoldier3, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Gun4")
+        if (Hit.collider.gameObject.name == "Gun4")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -465,7 +465,7 @@ public class Fire : MonoBehaviour
             Destroy(GunSoldier4, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Gun5")
+        if (Hit.collider.gameObject.name == "Gun5")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -474,7 +474,7 @@ public class Fire : MonoBehaviour
             Destroy(GunSoldier5, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Gun6")
+        if (Hit.collider.gameObject.name == "Gun6")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -483,7 +483,7 @@ public class Fire : MonoBehaviour
             Destroy(GunSoldier6, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Gun7")
+        if (Hit.collider.gameObject.name == "Gun7")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -492,7 +492,7 @@ public class Fire : MonoBehaviour
             Destroy(GunSoldier7, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Gun8")
+        if (Hit.collider.gameObject.name == "Gun8")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -501,7 +501,7 @@ public class Fire : MonoBehaviour
             Destroy(GunSoldier8, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Gun9")
+        if (Hit.collider.gameObject.name == "Gun9")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -510,7 +510,7 @@ public class Fire : MonoBehaviour
             Destroy(GunSoldier9, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Gun10")
+        if (Hit.collider.gameObject.name == "Gun10")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -519,7 +519,7 @@ public class Fire : MonoBehaviour
             Destroy(GunSoldier10, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rocket1")
+        if (Hit.collider.gameObject.name == "Rocket1")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -528,7 +528,7 @@ public class Fire : MonoBehaviour
             Destroy(RocketSoldier1, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rocket2")
+        if (Hit.collider.gameObject.name == "Rocket2")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -537,7 +537,7 @@ public class Fire : MonoBehaviour
             Destroy(RocketSoldier2, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rocket3")
+        if (Hit.collider.gameObject.name == "Rocket3")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -546,7 +546,7 @@ public class Fire : MonoBehaviour
             Destroy(RocketSoldier3, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rocket4")
+        if (Hit.collider.gameObject.name == "Rocket4")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -555,7 +555,7 @@ public class Fire : MonoBehaviour
             Destroy(RocketSoldier4, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rocket5")
+        if (Hit.collider.gameObject.name == "Rocket5")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -564,7 +564,7 @@ public class Fire : MonoBehaviour
             Destroy(RocketSoldier5, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rocket6")
+        if (Hit.collider.gameObject.name == "Rocket6")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -573,7 +573,7 @@ public class Fire : MonoBehaviour
             Destroy(RocketSoldier6, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rocket7")
+        if (Hit.collider.gameObject.name == "Rocket7")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -582,7 +582,7 @@ public class Fire : MonoBehaviour
             Destroy(RocketSoldier7, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rocket8")
+        if (Hit.collider.gameObject.name == "Rocket8")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -591,7 +591,7 @@ public class Fire : MonoBehaviour
             Destroy(RocketSoldier8, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rocket9")
+        if (Hit.collider.gameObject.name == "Rocket9")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -600,7 +600,7 @@ public class Fire : MonoBehaviour
             Destroy(RocketSoldier9, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Rocket10")
+        if (Hit.collider.gameObject.name == "Rocket10")
         {
             print("Soldier under Fire");
             Destroy(Hit.collider.gameObject);
@@ -609,7 +609,7 @@ public class Fire : MonoBehaviour
             Destroy(RocketSoldier10, 3);
             SoldiersPerMission.EnemySoldier++;
         }
-        if (((GameObject)Hit.collider.gameObject).name == "Target")
+        if (Hit.collider.gameObject.name == "Target")
         {
             Hit.collider.gameObject.GetComponent<Animator>().enabled = true;
             Destroy(Hit.collider.gameObject, 3);
