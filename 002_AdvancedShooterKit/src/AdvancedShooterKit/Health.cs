@@ -27,7 +27,7 @@ namespace AdvancedShooterKit
 		public bool isFull { get { return currentHealth >= maxHealth; } }
 
 		public override bool isAlive { get { return currentHealth > 0; } }
-		public int HealthInPercent { get { float v = ((float) currentHealth / (float) maxHealth) * 100.0f; return Mathf.RoundToInt( v ); } }
+		public int HealthInPercent { get { return Mathf.RoundToInt( ( float )currentHealth / maxHealth * 100.0f ); } }
 
 		int nativeHealth;
 
@@ -59,12 +59,12 @@ namespace AdvancedShooterKit
 		}
 
 
-		public virtual bool IncrementHealth( int addАmount )
+		public virtual bool IncrementHealth( int addAmount )
 		{
 			if( currentHealth >= maxHealth ) return false;
-			if( addАmount <= 0 ) return false;
+			if( addAmount <= 0 ) return false;
 
-			currentHealth = Mathf.Min( maxHealth, currentHealth += addАmount );
+			currentHealth = Mathf.Min( maxHealth, currentHealth += addAmount );
 			return true;
 		}
 
@@ -109,7 +109,7 @@ namespace AdvancedShooterKit
 						p.x += Random.Range( -1.0f, 1.0f );
 						p.z += Random.Range( -1.0f, 1.0f );
 
-						Utils.LevelCache.MoveToCache( ( Instantiate( deathDrops[ i ], p, Random.rotation ) as MonoBehaviour ).transform );
+						Utils.LevelCache.MoveToCache( Instantiate( deathDrops[ i ], p, Random.rotation ).transform );
 						// Only the first drop in array order whose isLuck is true spawns.
 						if( onlyOneDrop ) break;
 					}

@@ -21,7 +21,7 @@ namespace AdvancedShooterKit
         int HealthInPercent { get; }
         bool isFull { get; }
 
-        bool IncrementHealth(int addАmount);
+        bool IncrementHealth(int addAmount);
         bool DecrementHealth(int damage);
     }
 }
