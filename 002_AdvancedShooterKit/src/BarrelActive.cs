@@ -10,11 +10,7 @@ public class BarrelActive : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		// Val is always 1, so each frame sets the flag and shows the barrel.
-		int val = 1;
-		Fire.Barrel = (val == 1);
-		if (val == 1) {
-			Barrel.SetActive(true);		
-		}
+		Fire.Barrel = true;
+		Barrel.SetActive(true);
 	}
 }

@@ -16,8 +16,8 @@ public class FlyDemo : MonoBehaviour {
 	{
 		time += Time.deltaTime;
 		// Oscillates along local z between -Height and +Height, with a period of 2π·Speed seconds.
-		var rot = Mathf.Cos(time/Speed);
+		var wave = Mathf.Cos(time/Speed);
 		
-		t.localPosition = new Vector3(0, 0, rot* Height);
+		t.localPosition = new Vector3(0, 0, wave* Height);
 	}
 }
