@@ -29,11 +29,11 @@ public class HeliHealth : MonoBehaviour {
 		if (Health <= 0) {
 			GetComponent<Animator> ().enabled = true;
 			GetComponent<Rigidbody> ().useGravity = true;
-			Invoke ("func", 7f);
+			Invoke ("FailMission", 7f);
 		}
 	}
 
-	void func()
+	void FailMission()
 	{
 		Destroy (gameObject);
 		FireBut.SetActive (false);

@@ -13,7 +13,7 @@ public class M11Rockets : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		fireTime = 0;
-		StartCoroutine ("Func");
+		StartCoroutine ("FireAfterDelay");
 	}
 
 	// Update is called once per frame
@@ -26,14 +26,14 @@ public class M11Rockets : MonoBehaviour {
 	/// <summary>
 	/// Fires two missiles, at 5 s and 10 s, then deactivates the launcher right after the second.
 	/// </summary>
-	IEnumerator Func ()
+	IEnumerator FireAfterDelay ()
 	{
 		if (fireTime <=1) 
 		{
 		yield return new WaitForSeconds (5f);
 		Instantiate (Missile, MissileBarrel.transform.position, MissileBarrel.transform.rotation);
 		fireTime++;
-		StartCoroutine ("Func");	
+		StartCoroutine ("FireAfterDelay");	
 		}
 		else
 			gameObject.SetActive (false);

@@ -12,7 +12,7 @@ public class M15EnemyGrad : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		StartCoroutine ("Func");
+		StartCoroutine ("FireAfterDelay");
 	}
 
 	// Update is called once per frame
@@ -25,7 +25,7 @@ public class M15EnemyGrad : MonoBehaviour {
 	/// <summary>
 	/// Loop of 4.5 s before each launch plus 4 s after, so one missile every 8.5 s.
 	/// </summary>
-	IEnumerator Func ()
+	IEnumerator FireAfterDelay ()
 	{
 		yield return new WaitForSeconds (4.5f);
 		Instantiate (Missile, MissileBarrel.transform.position, MissileBarrel.transform.rotation);
@@ -34,6 +34,6 @@ public class M15EnemyGrad : MonoBehaviour {
 	IEnumerator WaitforDelay ()
 	{
 		yield return new WaitForSeconds(4f);
-		StartCoroutine("Func");
+		StartCoroutine("FireAfterDelay");
 	}
 }

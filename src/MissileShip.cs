@@ -10,7 +10,7 @@ public class MissileShip : MonoBehaviour {
     bool fireRate;
 	// Use this for initialization
 	void Start () {
-        StartCoroutine("Func");
+        StartCoroutine("FireAfterDelay");
 	}
 
     // Update is called once per frame
@@ -22,10 +22,10 @@ public class MissileShip : MonoBehaviour {
     /// <summary>
     /// Restarts itself, firing one missile every 10 s while the object stays active.
     /// </summary>
-    IEnumerator Func ()
+    IEnumerator FireAfterDelay ()
     {
         yield return new WaitForSeconds(10f);
         Instantiate(Missile, MissileBarrel.transform.position, MissileBarrel.transform.rotation);
-        StartCoroutine("Func");
+        StartCoroutine("FireAfterDelay");
     }
 }

@@ -7,7 +7,7 @@ public class RocketInstaniate : MonoBehaviour {
     public Transform RocketBarrel;
     // Use this for initialization
     void Start () {
-        StartCoroutine("Func");
+        StartCoroutine("FireAfterDelay");
     }
 	
 	// Update is called once per frame
@@ -20,14 +20,14 @@ public class RocketInstaniate : MonoBehaviour {
     /// Fires one rocket every 3.5 s. Each run restarts itself by name, so firing continues while
     /// the object stays active.
     /// </summary>
-    IEnumerator Func()
+    IEnumerator FireAfterDelay()
     {
 
      
        
             yield return new WaitForSeconds(3.5f);
             Instantiate(Rocket, RocketBarrel.transform.position, RocketBarrel.transform.rotation);
-            StartCoroutine("Func");
+            StartCoroutine("FireAfterDelay");
        
     }
 }

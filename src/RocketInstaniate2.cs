@@ -8,7 +8,7 @@ public class RocketInstaniate2 : MonoBehaviour {
 	// Use this for initialization
 	void Start ()
     {
-        StartCoroutine("Func");
+        StartCoroutine("FireAfterDelay");
     }
 	
 	// Update is called once per frame
@@ -21,14 +21,14 @@ public class RocketInstaniate2 : MonoBehaviour {
     /// Fires one rocket every 6.6 s. Each run restarts itself by name, so firing continues while
     /// the object stays active.
     /// </summary>
-    IEnumerator Func()
+    IEnumerator FireAfterDelay()
     {
 
      
             
             yield return new WaitForSeconds(6.6f);
             Instantiate(Rocket, RocketBarrel.transform.position, RocketBarrel.transform.rotation);
-            StartCoroutine("Func");
+            StartCoroutine("FireAfterDelay");
        
     }
 }

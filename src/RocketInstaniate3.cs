@@ -8,7 +8,7 @@ public class RocketInstaniate3 : MonoBehaviour {
 	// Use this for initialization
 	void Start ()
     {
-        StartCoroutine("Func");
+        StartCoroutine("FireAfterDelay");
     }
 	
 	// Update is called once per frame
@@ -21,14 +21,14 @@ public class RocketInstaniate3 : MonoBehaviour {
     /// Fires one rocket every 5.9 s. Each run restarts itself by name, so firing continues while
     /// the object stays active.
     /// </summary>
-    IEnumerator Func()
+    IEnumerator FireAfterDelay()
     {
 
      
         
             yield return new WaitForSeconds(5.9f);
             Instantiate(Rocket, RocketBarrel.transform.position, RocketBarrel.transform.rotation);
-            StartCoroutine("Func");
+            StartCoroutine("FireAfterDelay");
         
     }
 }

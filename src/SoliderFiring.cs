@@ -9,7 +9,7 @@ public class SoliderFiring : MonoBehaviour {
 	// Use this for initialization
 	void Start ()
     {
-        StartCoroutine("Func");
+        StartCoroutine("FireAfterDelay");
     }
 
     // Update is called once per frame
@@ -21,14 +21,14 @@ public class SoliderFiring : MonoBehaviour {
     /// <summary>
     /// Spawns the Fire prefab at the barrel every 2 s. Each run restarts itself by name.
     /// </summary>
-    IEnumerator Func()
+    IEnumerator FireAfterDelay()
     {
 
      
        
             yield return new WaitForSeconds(2f);
             Instantiate(Fire, MachineGunBarrel.transform.position, MachineGunBarrel.transform.rotation);
-            StartCoroutine("Func");
+            StartCoroutine("FireAfterDelay");
         
     }
 }
