@@ -40,7 +40,7 @@ public class PlayScreen : MonoBehaviour
     public static bool ShotGunUnlock = false;
     public static bool CrossBowunlock = false;
     public GameObject Gun,Cross;
-    GameObject Soundoff;
+    GameObject mainCamera;
     // Use this for initialization
     void Start()
     {
@@ -259,13 +259,13 @@ public class PlayScreen : MonoBehaviour
     /// </summary>
     public void SoundOn()
     {
-        Soundoff = GameObject.Find("mainCamera");
-        Soundoff.GetComponent< AudioListener >().enabled = true;
+        mainCamera = GameObject.Find("mainCamera");
+        mainCamera.GetComponent< AudioListener >().enabled = true;
     }
     public void SoundOff()
     {
-        Soundoff = GameObject.Find("mainCamera");
-        Soundoff.GetComponent<AudioListener>().enabled = false;
+        mainCamera = GameObject.Find("mainCamera");
+        mainCamera.GetComponent<AudioListener>().enabled = false;
     }
 
     public void ExitJun()
